@@ -1,0 +1,53 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Threading.Tasks;
+using Volo.Abp;
+using Volo.Abp.Domain.Repositories;
+using Volo.Abp.Domain.Services;
+using QuaviNia.XTime.CMS.Enum.Article;
+
+namespace QuaviNia.XTime.CMS.Article.Manager;
+
+public class ArticleActionsManager : DomainService
+{
+    private readonly IArticlesRepository _articlesRepository;
+    private readonly IArticleActionsRepository _articleActionsRepository;
+
+    public ArticleActionsManager(IArticlesRepository articlesRepository, IArticleActionsRepository articleActionsRepository)
+    {
+        _articlesRepository = articlesRepository;
+        _articleActionsRepository = articleActionsRepository;
+    }
+
+    /// <summary>
+    /// toolId is treated as an article id.
+    /// </summary>
+    public async Task<ArticleActions> CreateAsync(Guid toolId, Guid userId, ArticleActionType type)
+    {
+        // Placeholder values are used first and then replaced by the calls below.
+        var articleActions = new ArticleActions(GuidGenerator.Create(), Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, ArticleActionType.shared);
+        await SetArticleId(articleActions, toolId).ConfigureAwait(false);
+        articleActions.SetType(type);
+        articleActions.SetUserId(userId);
+        articleActions = await _articleActionsRepository.InsertAsync(articleActions).ConfigureAwait(false);
+        return articleActions;
+    }
+
+
+    private async Task SetArticleId([Required(ErrorMessage = "{0}不能为空。")] ArticleActions articleActions, [Required(ErrorMessage = "{0}不能为空。")] Guid articleId)
+    {
+        // GetAsync throws when the article does not exist, so the action is only inserted for
+        // existing articles.
+        var model = await _articlesRepository.GetAsync(articleId).ConfigureAwait(false);
+
+        // articleActions.ArticleId is still Guid.Empty at this point, so any article that is found
+        // differs from it.
+        if (model is not null && model.Id != articleActions.ArticleId)
+        {
+            throw new BusinessException("{0}已经存在。", nameof(articleId));
+        }
+        articleActions.ArticleId = articleId;
+        articleActions.SiteId = model.SiteId;
+        articleActions.ChannelId = model.ChannelId;
+    }
+}
