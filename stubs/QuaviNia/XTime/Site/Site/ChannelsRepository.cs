@@ -1,0 +1,8 @@
+// Stand-in for the XTime Site module's channel repository (not in this repo), kept in memory.
+using Volo.Abp.Domain.Repositories;
+
+namespace QuaviNia.XTime.Site.Site;
+
+public class ChannelsRepository : InMemoryRepository<Channels>, IChannelsRepository
+{
+}
