@@ -36,15 +36,11 @@ public class ArticleActionsManager : DomainService
 
     private async Task SetArticleId([Required(ErrorMessage = "{0}不能为空。")] ArticleActions articleActions, [Required(ErrorMessage = "{0}不能为空。")] Guid articleId)
     {
-        // GetAsync throws when the article does not exist, so the action is only inserted for
-        // existing articles.
+        // The action is only inserted for existing articles.
         var model = await _articlesRepository.GetAsync(articleId).ConfigureAwait(false);
-
-        // articleActions.ArticleId is still Guid.Empty at this point, so any article that is found
-        // differs from it.
-        if (model is not null && model.Id != articleActions.ArticleId)
+        if (model is null)
         {
-            throw new BusinessException("{0}已经存在。", nameof(articleId));
+            throw new BusinessException("{0}不存在。", nameof(articleId));
         }
         articleActions.ArticleId = articleId;
         articleActions.SiteId = model.SiteId;

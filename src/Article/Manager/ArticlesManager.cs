@@ -178,8 +178,7 @@ namespace QuaviNia.XTime.CMS.Article.Manager
 		[MinLength(3, ErrorMessage = "{0}长度不能小于{1}。")]
 		string code)
 		{
-			// The lookup compares the trimmed code, but line 184 stores it untrimmed, so " abc" is
-			// checked as "abc" yet saved with the space.
+			// The trimmed code is both looked up and stored, so " abc" and "abc" clash.
 			var model = (await _articlesRepository.GetListAsync(x => x.Code == code.Trim() && x.SiteId == articles.SiteId)
 				.ConfigureAwait(false)).FirstOrDefault();
 			if (string.IsNullOrEmpty(articles.Code))
@@ -196,7 +195,7 @@ namespace QuaviNia.XTime.CMS.Article.Manager
 					throw new ArgumentException(string.Format("{0}已经存在。", nameof(code)));
 				}
 			}
-			articles.Code = code;
+			articles.Code = code.Trim();
 		}
 
 		/// <summary>
