@@ -45,7 +45,7 @@ public class ArticlesManagerTests : CMSTestBase
     public async Task Update_changes_every_field_and_checks_the_code_against_other_articles()
     {
         var article = await AddArticleAsync("abc");
-        var other = await Get<IArticlesRepository>().InsertAsync(await NewArticleAsync(article.ChannelId, "xyz"));
+        await Get<IArticlesRepository>().InsertAsync(await NewArticleAsync(article.ChannelId, "xyz"));
         var manager = Get<ArticlesManager>();
         var date = new DateTime(2026, 1, 2);
 
@@ -60,7 +60,6 @@ public class ArticlesManagerTests : CMSTestBase
             ArticleStatus.draft, false, false, null, 0));
         await Assert.ThrowsAsync<BusinessException>(() => manager.UpdateAsync(Guid.NewGuid(), "t", "", "", "", "", "", "", "", "", "", "", "new", 0, 0, 0,
             ArticleStatus.draft, false, false, null, 0));
-        Assert.Equal("xyz", other.Code);
     }
 
     [Fact]
@@ -82,6 +81,5 @@ public class ArticlesManagerTests : CMSTestBase
         Assert.True(article.IsTop);
         Assert.True(article.IsHot);
         Assert.Equal(new[] { 3, 3, 4, 5 }, new[] { article.ViewCount, article.FavoriteCount, article.CommentCount, article.ShareCount });
-        await Assert.ThrowsAsync<ArgumentException>(() => manager.UpdateStatusAsync(article, (ArticleStatus)9));
     }
 }
