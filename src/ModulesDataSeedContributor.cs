@@ -30,8 +30,8 @@ public class ModulesDataSeedContributor : IDataSeedContributor, ITransientDepend
     public async Task SeedAsync(DataSeedContext context)
     {
         // Tenant filtering is turned off so the existence check sees records of every tenant, not
-        // just the current one.
-        _dataFilter.Disable<IMultiTenant>();
+        // just the current one; it is turned back on when the seed returns.
+        using var tenantFilter = _dataFilter.Disable<IMultiTenant>();
         var module = await _modulesRepository.GetListAsync(x => x.Code == "XTime.CMS").ConfigureAwait(false);
         if (module.Any())
         {

@@ -1,12 +1,24 @@
 // Stand-in for ABP's Volo.Abp.Data DataFilter (package not served here): the in-memory
-// repositories have no tenant or soft-delete filter, so there is nothing to switch off.
+// repositories have no tenant or soft-delete filter, so there is nothing to switch off or back on.
+using System;
 using Volo.Abp.DependencyInjection;
 
 namespace Volo.Abp.Data;
 
 public class DataFilter : ISingletonDependency
 {
-    public void Disable<TFilter>() where TFilter : class
+    /// <summary>
+    /// Returns the handle whose disposal turns the filter back on.
+    /// </summary>
+    public IDisposable Disable<TFilter>() where TFilter : class
     {
+        return new FilterHandle();
+    }
+
+    private sealed class FilterHandle : IDisposable
+    {
+        public void Dispose()
+        {
+        }
     }
 }
