@@ -12,13 +12,6 @@ public class DataFilter : ISingletonDependency
     /// </summary>
     public IDisposable Disable<TFilter>() where TFilter : class
     {
-        return new FilterHandle();
-    }
-
-    private sealed class FilterHandle : IDisposable
-    {
-        public void Dispose()
-        {
-        }
+        return NullDisposable.Instance;
     }
 }
