@@ -20,13 +20,13 @@ public class ArticleActionsManager : DomainService
     }
 
     /// <summary>
-    /// toolId is treated as an article id.
+    /// Records the action of a user on an article.
     /// </summary>
-    public async Task<ArticleActions> CreateAsync(Guid toolId, Guid userId, ArticleActionType type)
+    public async Task<ArticleActions> CreateAsync(Guid articleId, Guid userId, ArticleActionType type)
     {
         // Placeholder values are used first and then replaced by the calls below.
         var articleActions = new ArticleActions(GuidGenerator.Create(), Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, ArticleActionType.shared);
-        await SetArticleId(articleActions, toolId).ConfigureAwait(false);
+        await SetArticleId(articleActions, articleId).ConfigureAwait(false);
         articleActions.SetType(type);
         articleActions.SetUserId(userId);
         articleActions = await _articleActionsRepository.InsertAsync(articleActions).ConfigureAwait(false);
