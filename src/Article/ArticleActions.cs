@@ -52,8 +52,7 @@ public class ArticleActions : Entity<Guid>, IMultiTenant
     public ArticleActions SetType(ArticleActionType type)
     {
         // Rejects values cast from integers that are not members of the enum.
-        var bType = System.Enum.IsDefined(typeof(ArticleActionType), type);
-        if (bType is false)
+        if (System.Enum.IsDefined(typeof(ArticleActionType), type) is false)
         {
             throw new ArgumentException($"type is not correct!");
         }

@@ -342,8 +342,7 @@ public class Articles : FullAuditedAggregateRoot<Guid>, IMultiTenant
     public Articles SetStatus(ArticleStatus status)
     {
         // Rejects values cast from integers that are not members of ArticleStatus.
-        var result = System.Enum.IsDefined(typeof(ArticleStatus), status);
-        if (result is false)
+        if (System.Enum.IsDefined(typeof(ArticleStatus), status) is false)
         {
             throw new ArgumentException($"{nameof(status)}参数错误");
         }

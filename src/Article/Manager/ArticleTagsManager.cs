@@ -82,8 +82,7 @@ namespace QuaviNia.XTime.CMS.Article.Manager
 			{
 				throw new BusinessException("{0}不存在。", "articleId");
 			}
-			var model = await CreateAsync(articleId, article.SiteId, tagNameList).ConfigureAwait(false);
-			return model;
+			return await CreateAsync(articleId, article.SiteId, tagNameList).ConfigureAwait(false);
 		}
 	}
 }
