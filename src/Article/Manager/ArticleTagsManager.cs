@@ -59,7 +59,7 @@ namespace QuaviNia.XTime.CMS.Article.Manager
 			}
 			foreach (var tag in tagNameList)
 			{
-				// This check against tags, which grows at line 295, stops duplicate names from
+				// This check against tags, which grows as tags are created, stops duplicate names from
 				// creating the same tag twice.
 				if (tags.Where(x => x.Name == tag).Count() <= 0)
 				{
