@@ -8,6 +8,7 @@ using QuaviNia.XTime.Module.Module.Manager;
 using QuaviNia.XTime.Enum;
 using QuaviNia.XTime.Module.Enum.Module.Modules;
 using QuaviNia.XTime.Helper;
+using QuaviNia.XTime.CMS.Settings;
 
 namespace QuaviNia.XTime.CMS;
 
@@ -32,7 +33,7 @@ public class ModulesDataSeedContributor : IDataSeedContributor, ITransientDepend
         // Tenant filtering is turned off so the existence check sees records of every tenant, not
         // just the current one; it is turned back on when the seed returns.
         using var tenantFilter = _dataFilter.Disable<IMultiTenant>();
-        var module = await _modulesRepository.GetListAsync(x => x.Code == "XTime.CMS").ConfigureAwait(false);
+        var module = await _modulesRepository.GetListAsync(x => x.Code == CMSSettings.ModuleName).ConfigureAwait(false);
         if (module.Any())
         {
             return;
@@ -119,7 +120,7 @@ public class ModulesDataSeedContributor : IDataSeedContributor, ITransientDepend
         // The module is created as enabled and public with sort 10000.
         await _modulesManager.CreateAsync(
             "CMS模块",
-            "XTime.CMS",
+            CMSSettings.ModuleName,
             "CMS模块",
             "CMS模块",
             "admin@admin.com",

@@ -19,11 +19,11 @@ internal class FeaturesDefinitionProvider : FeatureDefinitionProvider
             group = context.AddGroup("Module", LocalizableString.Create<CMSResource>("XTime.Module"));
             // The feature is a toggle that defaults to true, so the module is on unless it is
             // switched off.
-            group.AddFeature("XTime.CMS", "true", LocalizableString.Create<CMSResource>("XTime.CMS"), null, new ToggleStringValueType(), true, true);
+            group.AddFeature(CMSSettings.ModuleName, "true", LocalizableString.Create<CMSResource>("XTime.CMS"), null, new ToggleStringValueType(), true, true);
         }
         else
         {
-            group.AddFeature("XTime.CMS", "true", LocalizableString.Create<CMSResource>("XTime.CMS"), null, new ToggleStringValueType(), true, true);
+            group.AddFeature(CMSSettings.ModuleName, "true", LocalizableString.Create<CMSResource>("XTime.CMS"), null, new ToggleStringValueType(), true, true);
         }
     }
 }
